@@ -1,0 +1,42 @@
+using Volo.Abp.Application.Dtos;
+using System;
+using QuaviNia.XTime.Enum;
+
+namespace QuaviNia.XTime.LowCode.LowCode.Admin.Dtos;
+
+/// <summary>
+/// Returns the updated record without a form name or user names, unlike the admin detail shape.
+/// </summary>
+[Serializable]
+public class LowCodeRecordsUpdateResponseDto : EntityDto<System.Guid>
+{
+    /// <summary>
+    /// 低代码ID
+    /// </summary>
+    public System.Guid LowCodeId { get; set; }
+
+    /// <summary>
+    /// 用户编号
+    /// </summary>
+    public System.Guid UserId { get; set; }
+
+    /// <summary>
+    /// 邀请人
+    /// </summary>
+    public System.Guid? InviterId { get; set; }
+
+    /// <summary>
+    /// 记录数据
+    /// </summary>
+    public string? Content { get; set; }
+
+    /// <summary>
+    /// 状态
+    /// </summary>
+    public Status Status { get; set; }
+
+    /// <summary>
+    /// 创建时间
+    /// </summary>
+    public DateTime CreateDate { get; set; }
+}

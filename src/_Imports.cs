@@ -1,0 +1,2 @@
+global using System.ComponentModel.DataAnnotations;
+global using System.Threading.Tasks;
